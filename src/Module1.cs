@@ -1,0 +1,69 @@
+namespace CreateFolder
+{
+    [Microsoft.VisualBasic.CompilerServices.StandardModule]
+    internal static class Module1
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.NoOptimization)]
+        [System.STAThread]
+        public static void Main()
+        {
+            try
+            {
+                // The whole raw command line is split on '|', so "C:\Data | New" yields a parent
+                // and a name; spaces around the pipe are trimmed below.
+                string[] array = Microsoft.VisualBasic.Interaction.Command().Split('|');
+                if (array is object)
+                {
+                    // A wrong count only shows a message and does not stop; with one part,
+                    // array[1] below throws and the catch shows that exception text instead.
+                    if (Microsoft.VisualBasic.Information.UBound(array, 1) != 1)
+                    {
+                        _ = Microsoft.VisualBasic.Interaction.MsgBox("Es wurden keine 2 Argumente übergeben.");
+                    }
+
+                    int num = Microsoft.VisualBasic.Information.UBound(array);
+                    for (int i = 0, loopTo = num; i <= loopTo; i++)
+                        array[i] = array[i].Trim();
+                }
+
+                // Appending a backslash lets the parent and name be joined by plain concatenation,
+                // e.g. "C:\Data" + "New" becomes "C:\Data\New".
+                if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(Microsoft.VisualBasic.Strings.Right(array[0], 1), @"\", false) != 0)
+                {
+                    array[0] += @"\";
+                }
+
+                string newFolder = array[0] + array[1];
+                if (My.MyProject.Computer.FileSystem.DirectoryExists(array[0]))
+                {
+                    if (!My.MyProject.Computer.FileSystem.DirectoryExists(newFolder))
+                    {
+                        My.MyProject.Computer.FileSystem.CreateDirectory(newFolder);
+                    }
+                    else
+                    {
+                        _ = Microsoft.VisualBasic.Interaction.MsgBox("Angegebener Ordner existiert bereits.");
+                        // EndApp ends the process here, so the final existence check never reports
+                        // an already existing folder as not created.
+                        Microsoft.VisualBasic.CompilerServices.ProjectData.EndApp();
+                    }
+                }
+
+                // This also covers a missing parent folder, since nothing is created then.
+                if (!My.MyProject.Computer.FileSystem.DirectoryExists(newFolder))
+                {
+                    _ = Microsoft.VisualBasic.Interaction.MsgBox("Ordner wurde nicht erstellt.");
+                }
+
+                Microsoft.VisualBasic.CompilerServices.ProjectData.EndApp();
+            }
+            catch (System.Exception ex)
+            {
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
+                var exc = ex;
+                _ = Microsoft.VisualBasic.Interaction.MsgBox(exc.Message);
+                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+            }
+        }
+    }
+}
