@@ -14,11 +14,11 @@ namespace CreateFolder
                 string[] array = Microsoft.VisualBasic.Interaction.Command().Split('|');
                 if (array is object)
                 {
-                    // A wrong count only shows a message and does not stop; with one part,
-                    // array[1] below throws and the catch shows that exception text instead.
+                    // A wrong count shows a message and ends the program, like every other message.
                     if (Microsoft.VisualBasic.Information.UBound(array, 1) != 1)
                     {
                         _ = Microsoft.VisualBasic.Interaction.MsgBox("Es wurden keine 2 Argumente übergeben.");
+                        Microsoft.VisualBasic.CompilerServices.ProjectData.EndApp();
                     }
 
                     int num = Microsoft.VisualBasic.Information.UBound(array);
