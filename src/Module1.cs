@@ -21,8 +21,7 @@ namespace CreateFolder
                         Microsoft.VisualBasic.CompilerServices.ProjectData.EndApp();
                     }
 
-                    int num = Microsoft.VisualBasic.Information.UBound(array);
-                    for (int i = 0, loopTo = num; i <= loopTo; i++)
+                    for (int i = 0; i <= Microsoft.VisualBasic.Information.UBound(array); i++)
                         array[i] = array[i].Trim();
                 }
 
@@ -60,8 +59,7 @@ namespace CreateFolder
             catch (System.Exception ex)
             {
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-                var exc = ex;
-                _ = Microsoft.VisualBasic.Interaction.MsgBox(exc.Message);
+                _ = Microsoft.VisualBasic.Interaction.MsgBox(ex.Message);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
         }
