@@ -11,29 +11,29 @@ namespace CreateFolder
             {
                 // The whole raw command line is split on '|', so "C:\Data | New" yields a parent
                 // and a name; spaces around the pipe are trimmed below.
-                string[] array = Microsoft.VisualBasic.Interaction.Command().Split('|');
-                if (array is object)
+                string[] arguments = Microsoft.VisualBasic.Interaction.Command().Split('|');
+                if (arguments is object)
                 {
                     // A wrong count shows a message and ends the program, like every other message.
-                    if (Microsoft.VisualBasic.Information.UBound(array, 1) != 1)
+                    if (Microsoft.VisualBasic.Information.UBound(arguments, 1) != 1)
                     {
                         _ = Microsoft.VisualBasic.Interaction.MsgBox("Es wurden keine 2 Argumente übergeben.");
                         Microsoft.VisualBasic.CompilerServices.ProjectData.EndApp();
                     }
 
-                    for (int i = 0; i <= Microsoft.VisualBasic.Information.UBound(array); i++)
-                        array[i] = array[i].Trim();
+                    for (int i = 0; i <= Microsoft.VisualBasic.Information.UBound(arguments); i++)
+                        arguments[i] = arguments[i].Trim();
                 }
 
                 // Appending a backslash lets the parent and name be joined by plain concatenation,
                 // e.g. "C:\Data" + "New" becomes "C:\Data\New".
-                if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(Microsoft.VisualBasic.Strings.Right(array[0], 1), @"\", false) != 0)
+                if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(Microsoft.VisualBasic.Strings.Right(arguments[0], 1), @"\", false) != 0)
                 {
-                    array[0] += @"\";
+                    arguments[0] += @"\";
                 }
 
-                string newFolder = array[0] + array[1];
-                if (My.MyProject.Computer.FileSystem.DirectoryExists(array[0]))
+                string newFolder = arguments[0] + arguments[1];
+                if (My.MyProject.Computer.FileSystem.DirectoryExists(arguments[0]))
                 {
                     if (!My.MyProject.Computer.FileSystem.DirectoryExists(newFolder))
                     {
